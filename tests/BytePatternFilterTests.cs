@@ -16,6 +16,7 @@ namespace Networking.Tests
 		[InlineData("abc", "xyzabc", 0, 5, false)]
 		[InlineData("abcdef", "abcdef", 0, 3, false)]
 		[InlineData("abcab", "ababcab", 0, 7, true)]
+		[InlineData("abcab", "xabcab", 0, 6, true)]
 		public void HasMatchFindsThePatternOnlyInsideTheSlice(string pattern, string buffer, int offset, int dataLength, bool expected)
 		{
 			BytePatternFilter filter = new BytePatternFilter(Encoding.ASCII.GetBytes(pattern));
