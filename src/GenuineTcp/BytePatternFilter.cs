@@ -45,9 +45,7 @@ namespace Valvovik.GenuineChannels.GenuineTcp
 				}
 				// Horspool rule: the shift depends on the buffer byte under the pattern's last
 				// position, not on the byte that mismatched.
-				int badValueIndex = buffer[processedDataLength];
-				int jump = this.badValueJumpTable[badValueIndex];
-				processedDataLength += jump;
+				processedDataLength += this.badValueJumpTable[buffer[processedDataLength]];
 			}
 
 			return false;
