@@ -26,11 +26,11 @@ namespace Valvovik.GenuineChannels.GenuineTcp
 
 			// This is the buffer index that lines up with the pattern's last byte, for the first
 			// window.
-			int processedDataLength = offset + pattern.Length - 1;
-			while (processedDataLength < offset + dataLength)
+			int windowLastDataOffset = offset + pattern.Length - 1;
+			while (windowLastDataOffset < offset + dataLength)
 			{
 				int curPatternOffset = pattern.Length - 1;
-				int curDataOffset = processedDataLength;
+				int curDataOffset = windowLastDataOffset;
 				while (true)
 				{
 					if (this.pattern[curPatternOffset] == buffer[curDataOffset])
@@ -45,7 +45,7 @@ namespace Valvovik.GenuineChannels.GenuineTcp
 				}
 				// Horspool rule: the shift depends on the buffer byte under the pattern's last
 				// position, not on the byte that mismatched.
-				processedDataLength += this.badValueJumpTable[buffer[processedDataLength]];
+				windowLastDataOffset += this.badValueJumpTable[buffer[windowLastDataOffset]];
 			}
 
 			return false;
